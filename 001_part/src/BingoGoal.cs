@@ -931,7 +931,7 @@ public class BingoGoal : MonoBehaviour
 			}
 			atualizaAposta();
 			// Shows the number of open cards, which is CartCnt + 1.
-			txtCartelas.text = string.Format("{0:$ #,##0.00}",CartCnt+1);
+			txtCartelas.text = (CartCnt+1).ToString();
 			print("aqui abre de volta");
 		}
 	}

@@ -409,6 +409,45 @@ public partial class CartelaBG : MonoBehaviour
         linha2col.SetActive((System.Boolean)false);
     }
 
+    /// <summary>
+    /// Puts the card back as at the start of a round; its numbers (num, numeros) and acumulado stay.
+    /// </summary>
+    public virtual void Reset()
+    {
+        for (System.Int32 i = 0; i < 15; ++i)
+        {
+            setNormal(i);
+            num[i].color = ((UnityEngine.Color)UnityEngine.Color.black);
+            curPatern[i] = (System.Boolean)false;
+            vm[i] = (System.Boolean)false;
+            ValorMelado[i] = ((System.Single)0);
+            txtMelado[i].text = string.Empty;
+        }
+
+        fezCheia = fezAlmost = fezC = FezBonus = fezDupla = fezH = (System.Boolean)false;
+        fez3lv = fez2lv = fez1 = fez2 = fez3 = fezQuatroCantos = (System.Boolean)false;
+        this.firstBonus = (System.Boolean)true;
+        premio = valorBonus = ((System.Single)0);
+        conta = ExtraIndex = 0;
+        melada = match_e = temExtra = saiuAcumulado = backGround = (System.Boolean)false;
+        escondeLinhas();
+        for (System.Int32 i = 0; i < miniPremio.Length; ++i)
+            miniPremio[i].reset();
+        txtPremio.text = string.Empty;
+    }
+
+    /// <summary>
+    /// Marks a prize pattern done: its cells turn green on the card and on prize panel p, where
+    /// they stop blinking.
+    /// </summary>
+    public virtual void ligaBloco(System.Int32[] bloco, System.Int32 p)
+    {
+        for (System.Int32 i = 0; i < bloco.Length; ++i)
+            verde(bloco[i]);
+        miniPremio[p].desligaBloco(bloco);
+        miniPremio[p].marca(bloco);
+    }
+
     public virtual void showLinhasBingo()
     {
         linhaBingo.SetActive((System.Boolean)true);
@@ -1166,7 +1205,7 @@ public partial class CartelaBG : MonoBehaviour
 
     public virtual System.Boolean pagaLinha3()
     {
-        return (System.Boolean)((!(!fezCheia && !fezAlmost && !fezH && !fez1 && !fez2) ? 0 : 1) != 0);
+        return (System.Boolean)((!(!fezCheia && !fezC && !fez1 && !fez2) ? 0 : 1) != 0);
     }
 
     public virtual System.Boolean paga2LV()

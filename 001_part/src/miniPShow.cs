@@ -114,7 +114,7 @@ public class miniPShow : MonoBehaviour
 
     public virtual void Start()
     {
-        
+        InvokeRepeating("doPiscada", 0f, 0.5f);
     }
 
     public virtual void Update()
