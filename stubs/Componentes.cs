@@ -118,14 +118,10 @@ namespace UnityEngine
 
     public static class Screen
     {
-        public static int width = 800, height = 600;
+        public static int width = 800;
 
-        // No window: it keeps the size asked for.
-        public static void SetResolution(int width, int height, bool fullscreen)
-        {
-            Screen.width = width;
-            Screen.height = height;
-        }
+        // No window: it keeps the size.
+        public static void SetResolution(int width, int height, bool fullscreen) { }
     }
 
     public enum KeyCode { F1 = 282 }
