@@ -72,8 +72,8 @@ namespace UnityEngine
             if (valores != null) return valores;
             valores = new Dictionary<string, string>();
             if (File.Exists(Arquivo))
-                foreach (var linha in File.ReadAllLines(Arquivo))
-                    if (linha.IndexOf('=') > 0) valores[linha[..linha.IndexOf('=')]] = linha[(linha.IndexOf('=') + 1)..];
+                foreach (var par in File.ReadAllLines(Arquivo).Select(l => l.Split('=', 2)).Where(p => p.Length == 2 && p[0] != ""))
+                    valores[par[0]] = par[1];
             return valores;
         }
 

@@ -113,12 +113,12 @@ public class CartelaTestes
     public void ResetGuardaOsNumerosELimpaORestante()
     {
         var cartela = Cartela();
-        var numeros = Enumerable.Range(0, 15).Select(i => Mesa.Texto($"Cartela1.num{i}")).ToArray();
+        var numeros = Mesa.Numeros("Cartela1");
         Marca(cartela, cartela.bonusPatern);
         Marca(cartela, 1, 3);
         cartela.backGround = true;
         cartela.Reset();
-        Assert.Equal(numeros, Enumerable.Range(0, 15).Select(i => Mesa.Texto($"Cartela1.num{i}")));
+        Assert.Equal(numeros, Mesa.Numeros("Cartela1"));
         Assert.All(Enumerable.Range(0, 15), i => Assert.Equal("branco", Mesa.Estado($"Cartela1.numBG{i}")));
         Assert.All(Enumerable.Range(0, 15), i => Assert.Equal("", Mesa.Texto($"Cartela1.txtMelado{i}")));
         Assert.All(Enumerable.Range(0, 15), i => Assert.Equal("trans", Mesa.Estado($"miniPremio6.pedras{i}")));

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.Purchasing;
 using UnityEngine.UI;
@@ -44,6 +45,8 @@ static class Mesa
     public static bool Ativo(string nome) => Motor.Procura(nome).activeSelf;
 
     public static string Estado(string nome) => Pega<Animator>(nome).estado;
+
+    public static int[] Numeros(string cartela) => Enumerable.Range(0, 15).Select(i => int.Parse(Texto($"{cartela}.num{i}"))).ToArray();
 
     /// <summary>The amount in a money text such as "WINS $ 1,046.00"; 0 when blank.</summary>
     public static decimal Valor(string nome)

@@ -10,8 +10,6 @@ public class MesaTestes
 {
     static readonly string[] Cartelas = { "Cartela1", "Cartela2", "Cartela3", "Cartela4" };
 
-    static int[] Numeros(string cartela) => Enumerable.Range(0, 15).Select(i => int.Parse(Mesa.Texto($"{cartela}.num{i}"))).ToArray();
-
     static bool Marcada(string cartela, int i) => Mesa.Estado($"{cartela}.numBG{i}") is "check" or "verde";
 
     [Fact]
@@ -24,7 +22,7 @@ public class MesaTestes
         var todos = new HashSet<int>();
         foreach (var cartela in Cartelas)
         {
-            var numeros = Numeros(cartela);
+            var numeros = Mesa.Numeros(cartela);
             Assert.Equal(numeros.OrderBy(n => n), numeros);
             Assert.All(numeros, n => Assert.InRange(n, 1, 90));
             todos.UnionWith(numeros);
@@ -65,7 +63,7 @@ public class MesaTestes
         decimal soma = 0;
         foreach (var cartela in Cartelas)
         {
-            var numeros = Numeros(cartela);
+            var numeros = Mesa.Numeros(cartela);
             for (int i = 0; i < 15; i++) Assert.Equal(sorteados.Contains(numeros[i]), Marcada(cartela, i));
             soma += Mesa.Valor(cartela + ".txtPremio");
         }
@@ -156,9 +154,9 @@ public class MesaTestes
     public void TrocarCartelas()
     {
         Mesa.Abre();
-        var antes = Cartelas.Select(Numeros).ToArray();
+        var antes = Cartelas.Select(Mesa.Numeros).ToArray();
         Mesa.Digita("BingoGoal.Numera", "wait 0.1");
-        var depois = Cartelas.Select(Numeros).ToArray();
+        var depois = Cartelas.Select(Mesa.Numeros).ToArray();
         for (int c = 0; c < 4; c++)
         {
             Assert.NotEqual(antes[c], depois[c]);
@@ -326,7 +324,7 @@ public class MesaTestes
     public void Acumulado()
     {
         Mesa.Abre();
-        foreach (var n in Numeros("Cartela1")) Mesa.Digita("CartelaBG.check " + n);
+        foreach (var n in Mesa.Numeros("Cartela1")) Mesa.Digita("CartelaBG.check " + n);
         Assert.Equal("WINS $ 9,000.00", Mesa.Texto("Cartela1.txtPremio"));
         Mesa.Digita("wait 11", "BingoGoal.joga", "wait 3");
         Assert.Equal(30000.04f, PlayerPrefs.GetFloat("Jackpot", 0));
@@ -347,6 +345,6 @@ public class MesaTestes
         Assert.All(cartela.hpatern, i => Assert.Contains(cartela.numeros[i], ordem.Take(29)));
         jogo.Normaliza();
         ordem = (int[])bolas.GetValue(jogo);
-        Assert.Equal(Cartelas.SelectMany(Numeros).OrderBy(n => n), ordem.OrderBy(n => n));
+        Assert.Equal(Cartelas.SelectMany(Mesa.Numeros).OrderBy(n => n), ordem.OrderBy(n => n));
     }
 }
