@@ -6,12 +6,23 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// The player's typed commands: "Type.method [arg]" clicks that public method on the first active
+/// The player's typed commands: "Type.method [arg]" clicks that button's method on the first active
 /// component of that type; "wait S" runs S seconds of game time; "key NAME" presses a key for the
 /// next frame; "show NAME" prints that object.
 /// </summary>
 public static class Comandos
 {
+    // The methods that the scenes' buttons call: a player can only press those.
+    static readonly string[] Botoes =
+    {
+        "BingoGoal.joga", "BingoGoal.btTurbo", "BingoGoal.setAposta", "BingoGoal.CartelaPlus", "BingoGoal.CartelaMinus",
+        "BingoGoal.fechaCartela", "BingoGoal.Numera", "BingoGoal.chuta", "BingoGoal.fechaCompra", "BingoGoal.togleAuto",
+        "BingoGoal.togleMenu", "BingoGoal.togleTurbo", "BingoGoal.togleMute", "BingoGoal.setSpeed", "BingoGoal.showTabela",
+        "BingoGoal.removepn", "BonusMain.fechaPop", "BonusMain.EscolheAlvo", "Tabela.MoveTabela", "Tabela.fecha",
+        "GetCreditsPopup.Purchase", "GetCreditsPopup.HideDialog", "GetCreditsPopup.ShowObterCreditos",
+        "GetCreditsPopup.ExitObterCreditos", "MultiMenu.launcheGame", "sbCtl.setNum",
+    };
+
     public static void Executa(string linha)
     {
         var partes = linha.Trim().Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
@@ -41,6 +52,11 @@ public static class Comandos
         if (tipo == null || !typeof(MonoBehaviour).IsAssignableFrom(tipo))
         {
             Console.WriteLine("unknown command: " + comando);
+            return;
+        }
+        if (!Botoes.Contains(comando))
+        {
+            Console.WriteLine("not a button: " + comando);
             return;
         }
         var parametros = arg == null ? 0 : 1;

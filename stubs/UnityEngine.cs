@@ -46,7 +46,7 @@ namespace UnityEngine
 
         public Transform transform { get; }
         public bool activeSelf => ativo;
-        public bool active { get => ativo; set => SetActive(value); }
+        public bool active => ativo;
 
         public void SetActive(bool value)
         {
@@ -77,9 +77,8 @@ namespace UnityEngine
         internal bool acordou, comecou;
         public GameObject gameObject { get; internal set; }
         public Transform transform => gameObject.transform;
-        public override string name { get => gameObject.name; set => gameObject.name = value; }
+        public override string name => gameObject.name;
         public Component GetComponent(Type type) => gameObject.GetComponent(type);
-        public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
     }
 
     public class Behaviour : Component

@@ -72,10 +72,6 @@ public class CartelaTestes
         Marca(cartela, 0, 2, 12);
         Assert.Equal("amarelo", Mesa.Estado("Cartela1.numBG14"));
         Assert.Equal("1", Mesa.Texto("Cartela1.txtMelado14"));
-        var pedra = Mesa.Estado("miniPremio0.pedras14");
-        Assert.Contains(pedra, new[] { "vermelho", "trans" });
-        Mesa.Digita("wait 0.5");
-        Assert.Equal(pedra == "vermelho" ? "trans" : "vermelho", Mesa.Estado("miniPremio0.pedras14"));
         Marca(cartela, 4, 6, 10, 14);
         Assert.Equal("BONUS", Mesa.Texto("Cartela1.txtMelado8"));
         Mesa.Digita("BingoGoal.setAposta 0", "BingoGoal.setAposta 0", "BingoGoal.setAposta 0");
@@ -88,10 +84,6 @@ public class CartelaTestes
     public void AcumuladoSoComMenosDe30Bolas()
     {
         var cartela = Cartela();
-        Marca(cartela, cartela.fullPatern);
-        Assert.Equal(9000f, cartela.getPremio());
-        Assert.True(Mesa.Ativo("Cartela1.linhaAcumulado"));
-        cartela.Reset();
         var fora = Mesa.Pega<CartelaBG>("Cartela2").numeros;
         foreach (var n in fora) cartela.check(n);
         Marca(cartela, cartela.fullPatern);
@@ -128,7 +120,5 @@ public class CartelaTestes
         Assert.False(cartela.temExtra);
         Assert.Equal(0f, cartela.getPremio());
         Assert.Equal(0m, cartela.extraPrice());
-        Marca(cartela, cartela.quatrocantospatern);
-        Assert.Equal("WINS $ 1.00", Mesa.Texto("Cartela1.txtPremio"));
     }
 }

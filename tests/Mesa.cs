@@ -14,7 +14,9 @@ static class Mesa
 {
     static Mesa()
     {
-        Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", Path.Combine(Path.GetTempPath(), $"bingo-testes-{Environment.ProcessId}.txt"));
+        var arquivo = Path.Combine(Path.GetTempPath(), $"bingo-testes-{Environment.ProcessId}.txt");
+        Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", arquivo);
+        AppDomain.CurrentDomain.ProcessExit += (_, _) => File.Delete(arquivo);
     }
 
     public static StringWriter saida;

@@ -5,7 +5,11 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-/// <summary>The bingo table's jobs (1 to 15 of jobs.md), typed into the host as a player would.</summary>
+/// <summary>
+/// The bingo table: opening it, rounds, near misses, collecting, the bet, the cards, the extra balls,
+/// the bonus, auto play, the side menu, the rules, no coins, the jackpot and the draw's odds, typed
+/// into the host as a player would.
+/// </summary>
 public class MesaTestes
 {
     static readonly string[] Cartelas = { "Cartela1", "Cartela2", "Cartela3", "Cartela4" };
@@ -280,7 +284,9 @@ public class MesaTestes
         Assert.False(Mesa.Ativo("pnMenu"));
         Mesa.Digita("BingoGoal.btTurbo", "wait 0.1");
         Assert.Equal("$ 996.00", Mesa.Texto("txtCredito"));
-        Assert.All(GameObject.FindGameObjectsWithTag("clone"), b => Assert.Equal(45, b.GetComponent<myPathShowBall>().speed));
+        var bolas = GameObject.FindGameObjectsWithTag("clone");
+        Assert.NotEmpty(bolas);
+        Assert.All(bolas, b => Assert.Equal(45, b.GetComponent<myPathShowBall>().speed));
     }
 
     [Fact]
@@ -324,7 +330,8 @@ public class MesaTestes
     public void Acumulado()
     {
         Mesa.Abre();
-        foreach (var n in Mesa.Numeros("Cartela1")) Mesa.Digita("CartelaBG.check " + n);
+        var cartela = Mesa.Pega<CartelaBG>("Cartela1");
+        foreach (var n in cartela.numeros) cartela.check(n);
         Assert.Equal("WINS $ 9,000.00", Mesa.Texto("Cartela1.txtPremio"));
         Mesa.Digita("wait 11", "BingoGoal.joga", "wait 3");
         Assert.Equal(30000.04f, PlayerPrefs.GetFloat("Jackpot", 0));

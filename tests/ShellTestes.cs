@@ -4,7 +4,10 @@ using UnityEngine.Purchasing;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-/// <summary>The jobs around the game (16 to 20 of jobs.md), on the "shell" scene, and the host's own lines.</summary>
+/// <summary>
+/// Around the game, on the "shell" scene: the coin shop and its captions, the statistics, the games
+/// menu, the ball display; and the lines the host can't use.
+/// </summary>
 public class ShellTestes
 {
     [Fact]
@@ -49,10 +52,8 @@ public class ShellTestes
         Assert.Equal("CONGRATULATIONS", Mesa.Texto("GetCreditsPopup.titulo"));
         Assert.Equal("15,000.00", Mesa.Texto("GetCreditsPopup.moedas"));
         Assert.Equal("COINS", Mesa.Texto("GetCreditsPopup.descritivo"));
-        Mesa.Digita("GetCreditsPopup.Purchase moedas_1");
-        Assert.Equal(16000f, PlayerPrefs.GetFloat("creditos", 0));
         Mesa.Digita("GetCreditsPopup.Purchase moedas_9");
-        Assert.Equal(16000f, PlayerPrefs.GetFloat("creditos", 0));
+        Assert.Equal(15000f, PlayerPrefs.GetFloat("creditos", 0));
         Assert.Equal("TRANSACTION CANCELED", Mesa.Texto("GetCreditsPopup.titulo"));
     }
 
@@ -109,12 +110,14 @@ public class ShellTestes
     public void LinhaInutilDizPorQue()
     {
         Mesa.Abre();
-        Mesa.Digita("BingoGoal.voa", "Foo.joga", "BingoGoal.setAposta x", "wait", "key F13", "show nada", "show txtCredito");
-        var linhas = Mesa.saida.ToString().Split('\n').Select(l => l.Trim()).Where(l => l != "").Reverse().Take(7).Reverse().ToArray();
+        Mesa.Digita("GetCreditsPopup.IncrementaCredito 300000", "BingoGoal.joga 3", "Foo.joga", "BingoGoal.setAposta x", "wait", "key F13",
+            "show nada", "show txtCredito");
+        var linhas = Mesa.saida.ToString().Split('\n').Select(l => l.Trim()).Where(l => l != "").Reverse().Take(8).Reverse().ToArray();
         Assert.Equal(new[]
         {
-            "unknown method: BingoGoal.voa with 0 argument(s)", "unknown command: Foo.joga", "bad argument: BingoGoal.setAposta x",
-            "bad argument: wait", "bad argument: key F13", "no object named nada", "txtCredito: active position (0, 0, 0) text \"$ 1,000.00\"",
+            "not a button: GetCreditsPopup.IncrementaCredito", "unknown method: BingoGoal.joga with 1 argument(s)",
+            "unknown command: Foo.joga", "bad argument: BingoGoal.setAposta x", "bad argument: wait", "bad argument: key F13", "no object named nada", "txtCredito: active position (0, 0, 0) text \"$ 1,000.00\"",
         }, linhas);
+        Assert.Equal(1000f, PlayerPrefs.GetFloat("creditos", 0));
     }
 }

@@ -424,12 +424,28 @@ public partial class CartelaBG : MonoBehaviour
             txtMelado[i].text = string.Empty;
         }
 
-        fezCheia = fezAlmost = fezC = FezBonus = fezDupla = fezH = (System.Boolean)false;
-        fez3lv = fez2lv = fez1 = fez2 = fez3 = fezQuatroCantos = (System.Boolean)false;
-        this.firstBonus = (System.Boolean)true;
-        premio = valorBonus = ((System.Single)0);
-        conta = ExtraIndex = 0;
-        melada = match_e = temExtra = saiuAcumulado = backGround = (System.Boolean)false;
+        fezCheia = (System.Boolean)false;
+        fezAlmost = (System.Boolean)false;
+        fezC = (System.Boolean)false;
+        FezBonus = (System.Boolean)false;
+        fezDupla = (System.Boolean)false;
+        fezH = (System.Boolean)false;
+        fez3lv = (System.Boolean)false;
+        fez2lv = (System.Boolean)false;
+        fez1 = (System.Boolean)false;
+        fez2 = (System.Boolean)false;
+        fez3 = (System.Boolean)false;
+        fezQuatroCantos = (System.Boolean)false;
+        firstBonus = (System.Boolean)true;
+        premio = ((System.Single)0);
+        valorBonus = ((System.Single)0);
+        conta = 0;
+        ExtraIndex = 0;
+        melada = (System.Boolean)false;
+        match_e = (System.Boolean)false;
+        temExtra = (System.Boolean)false;
+        saiuAcumulado = (System.Boolean)false;
+        backGround = (System.Boolean)false;
         escondeLinhas();
         for (System.Int32 i = 0; i < miniPremio.Length; ++i)
             miniPremio[i].reset();
