@@ -24,6 +24,10 @@ namespace UnityEngine
 
         public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
         public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y, 0);
+        public static bool operator ==(Vector2 a, Vector2 b) => (Vector3)a == (Vector3)b;
+        public static bool operator !=(Vector2 a, Vector2 b) => !(a == b);
+        public override bool Equals(object obj) => obj is Vector2 v && v.x == x && v.y == y;
+        public override int GetHashCode() => HashCode.Combine(x, y);
     }
 
     public struct Vector3

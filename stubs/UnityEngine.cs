@@ -89,6 +89,7 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         public Coroutine StartCoroutine(IEnumerator routine) => Motor.Inicia(this, routine);
+        public void StopAllCoroutines() => Motor.Para(this);
         public void Invoke(string methodName, float time) => Motor.Agenda(this, methodName, time, -1);
         public void InvokeRepeating(string methodName, float time, float repeatRate) => Motor.Agenda(this, methodName, time, repeatRate);
         public void CancelInvoke(string methodName) => Motor.chamadas.RemoveAll(c => c.dono == this && c.metodo == methodName);
@@ -260,6 +261,8 @@ namespace UnityEngine
             r.quadro = quadro;
             r.ate = r.rotina.Current is WaitForSeconds w ? tempo + w.segundos : 0;
         }
+
+        internal static void Para(MonoBehaviour dono) => rotinas.ForEach(r => r.parada |= r.dono == dono);
 
         internal static void Agenda(MonoBehaviour dono, string metodo, float espera, float repete) =>
             chamadas.Add(new Chamada { dono = dono, metodo = metodo, quando = tempo + espera, repete = repete });

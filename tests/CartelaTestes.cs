@@ -42,14 +42,16 @@ public class CartelaTestes
         Assert.Equal(100f, cartela.getPremio());
     }
 
-    [Fact]
-    public void TerceiraLinhaNaoPagaSobOC()
+    [Theory]
+    [InlineData("cpatern", 500f)]
+    [InlineData("almostPatern", 752f)]
+    public void TerceiraLinhaNaoPagaSobOCMasPagaSobOQuase(string padrao, float premio)
     {
         var cartela = Cartela();
         Marca(cartela, cartela.l3Patern);
         Assert.Equal(2f, cartela.getPremio());
-        Marca(cartela, cartela.cpatern.Except(cartela.l3Patern).ToArray());
-        Assert.Equal(500f, cartela.getPremio());
+        Marca(cartela, Padrao(cartela, padrao).Except(cartela.l3Patern).ToArray());
+        Assert.Equal(premio, cartela.getPremio());
     }
 
     [Fact]
@@ -80,15 +82,28 @@ public class CartelaTestes
         Assert.Equal("$ 0.10", Mesa.Texto("Cartela1.txtMelado14"));
     }
 
-    [Fact]
-    public void AcumuladoSoComMenosDe30Bolas()
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void AcumuladoSoComMenosDe30Bolas(bool fundo)
     {
         var cartela = Cartela();
+        cartela.backGround = fundo;
         var fora = Mesa.Pega<CartelaBG>("Cartela2").numeros;
         foreach (var n in fora) cartela.check(n);
         Marca(cartela, cartela.fullPatern);
         Assert.Equal(1500f, cartela.getPremio());
         Assert.Equal(0f, cartela.acumulado);
+    }
+
+    [Fact]
+    public void BonusPagoContaUmaVez()
+    {
+        var cartela = Cartela();
+        Marca(cartela, cartela.bonusPatern);
+        cartela.pagaBonus(5);
+        Mesa.Digita("wait 0.1");
+        Assert.Equal(5f, cartela.getPremio());
     }
 
     [Fact]

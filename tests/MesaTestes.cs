@@ -185,7 +185,12 @@ public class MesaTestes
             Assert.NotEqual(preco, Mesa.Valor("txtExtraPrice"));
             Assert.True(Mesa.Ativo("pnExtra"));
         }
-        Mesa.Digita("BingoGoal.chuta", "wait 6");
+        Mesa.Digita("BingoGoal.chuta", "wait 3.2");
+        Assert.True(Mesa.Pega<UnityEngine.UI.Button>("btSim").interactable);
+        var saldoFinal = PlayerPrefs.GetFloat("creditos", 0);
+        Mesa.Digita("BingoGoal.chuta", "wait 0.1");
+        Assert.Equal(saldoFinal, PlayerPrefs.GetFloat("creditos", 0));
+        Mesa.Digita("wait 6");
         Assert.False(Mesa.Ativo("pnExtra"));
     }
 
@@ -221,6 +226,23 @@ public class MesaTestes
         Assert.Null(Motor.Procura("BonusMain"));
         Assert.Equal(ganho + 5, Mesa.Valor("txtGanho"));
         Assert.Contains(Cartelas, c => Mesa.Valor(c + ".txtPremio") >= 5);
+    }
+
+    [Fact]
+    public void DoisBonusUmDepoisDoOutro()
+    {
+        Mesa.Abre(semente: 538);
+        Mesa.Digita("BingoGoal.joga", "wait 20");
+        Assert.Equal(3, SceneManager.sceneCount);
+        for (int bonus = 0; bonus < 2; bonus++)
+        {
+            UnityEngine.Random.InitState(1);
+            Mesa.Digita("BonusMain.fechaPop", "wait 2", "BonusMain.EscolheAlvo 2", "wait 7", "BonusMain.fechaPop", "wait 3");
+        }
+        Assert.Equal(2, SceneManager.sceneCount);
+        Assert.Equal(755m, Mesa.Valor("Cartela1.txtPremio"));
+        Assert.Equal(5m, Mesa.Valor("Cartela2.txtPremio"));
+        Assert.Equal(760m, Mesa.Valor("txtGanho"));
     }
 
     [Fact]

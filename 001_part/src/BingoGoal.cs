@@ -204,6 +204,7 @@ public class BingoGoal : MonoBehaviour
 		else 
 		{
 			CancelInvoke("jogaAuto");
+			modoAuto = false;
 			txtAuto.text = "AUTO";
 		}
 	}
@@ -334,25 +335,30 @@ public class BingoGoal : MonoBehaviour
 			while (!myClone.terminou) yield return null;
 		}
 		// Each card can trigger the bonus once per game; pagouBonus is cleared only by reset.
+		// Each bonus scene is over before the next card's is loaded.
 		if (Aberta[0] && Cartela1_s.FezBonus && !pagouBonus[0]) {
 			yield return new WaitForSeconds(2);
 			pagouBonus[0]=true;
 			showBonus();
+			while (inB) yield return null;
 		}
 		if (Aberta[1] && Cartela2_s.FezBonus && !pagouBonus[1]) {
 			yield return new WaitForSeconds(2);
 			pagouBonus[1]=true;
 			showBonus();
+			while (inB) yield return null;
 		}
 		if (Aberta[2] && Cartela3_s.FezBonus && !pagouBonus[2]) {
 			yield return new WaitForSeconds(2);
 			pagouBonus[2]=true;
 			showBonus();
+			while (inB) yield return null;
 		}
 		if (Aberta[3] && Cartela4_s.FezBonus && !pagouBonus[3]) {
 			yield return new WaitForSeconds(2);
 			pagouBonus[3]=true;
 			showBonus();
+			while (inB) yield return null;
 		}
 		if (turbo && modoAuto) yield return new WaitForSeconds(3);
 		// Buttons come back only when no extra offer is pending; otherwise the extra flow
@@ -525,12 +531,13 @@ public class BingoGoal : MonoBehaviour
 	//Simula animacao de compra do extra
 	public virtual IEnumerator doChute() {
 		Creditos = PlayerPrefs.GetFloat("creditos",0);
-		if (Creditos >= ExtraPrice) { 
+		if (Creditos >= ExtraPrice && extraIndex<12) { 
 			Creditos = Creditos - ExtraPrice;
 			setTotalAposta(ExtraPrice);
 			setCredito();
 			txtCredito.text = string.Format("{0:$ #,##0.00}",Creditos);
 		} else 
+		if (extraIndex<12)
 		{
 			isExtra=true;
 			semCreditos();

@@ -322,6 +322,7 @@ public partial class CartelaBG : MonoBehaviour
         // premio is only raised once the whole animation has run; getPremio called during the
         // count-up still returns the old value.
         premio += Ganho;
+        firstBonus = (System.Boolean)false;
         Ganho = ((System.Single)0);
         txtPremio.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(Tradutor.ganhou(langID), " "), String.Format("{0:$ #,##0.00}", (System.Object)premio));
         yield break;
@@ -336,8 +337,8 @@ public partial class CartelaBG : MonoBehaviour
 
     public virtual System.Single getPremio()
     {
-        // The bonus is added to the payout only once: the first call after a bonus is paid clears
-        // firstBonus, and later calls return premio alone.
+        // The bonus is added to the payout only once: the first call while its count-up runs, or
+        // the end of the count-up, clears firstBonus; then premio alone is returned.
         System.Single tmp = ((System.Single)((premio + valorBonus)));
         System.Single resultado;
         // pagaBonus() here is the parameterless rule check (no full card and no almost), not the
@@ -1142,7 +1143,10 @@ public partial class CartelaBG : MonoBehaviour
                 this.premio = ((System.Single)acumulado);
             }
             else
+            {
+                this.acumulado = ((System.Single)0);
                 premio = ((System.Single)((premios[9] * apostamult[aposta])));
+            }
         }
         else if (!fezAlmost && marcouAlmost())
         {

@@ -44,6 +44,8 @@ public class myPathShowBall : MonoBehaviour
 
     private bool animou;
 
+    private bool animando;
+
     public virtual void setCor(int c)
     {
         // Plays the state named "sb" plus the number, e.g. 3 plays "sb3"; the animator must have
@@ -77,11 +79,11 @@ public class myPathShowBall : MonoBehaviour
 				transform.Rotate(0f, 0f, -1.5f * speed);
 			}
 		}
-		if (transform.position != pos.position)
+		if ((Vector2)transform.position != (Vector2)pos.position)
 		{
 			transform.position = (Vector3)Vector2.MoveTowards((Vector2)transform.position, (Vector2)pos.position, Time.deltaTime * speed);
 		}
-		else if (transform.position == pos.position)
+		else if ((Vector2)transform.position == (Vector2)pos.position)
 		{
 			if (curPath < myPath.Length && iniciou)
 			{
@@ -152,8 +154,9 @@ public class myPathShowBall : MonoBehaviour
 		{
 			transform.eulerAngles = new Vector3(0f, 0f, 30f);
 		}
-		else if (isExtra && !animou && terminou)
+		else if (isExtra && !animou && !animando && terminou)
 		{
+			animando = true;
 			StartCoroutine(anima());
 		}
 	}

@@ -212,6 +212,7 @@ public class GetCreditsPopup : MonoBehaviour
 
     public void ShowDialog()
     {
+        StopAllCoroutines();
         pgtScreen.SetActive(true);
         popupShow = true;
         StartCoroutine(fadeIn(pgtScreen, 1));
