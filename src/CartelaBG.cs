@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 using System;
 using System.Collections;
 using UnityEngine;
@@ -306,7 +305,7 @@ public partial class CartelaBG : MonoBehaviour
         // Each step adds Ganho/aposta, so the count-up takes about aposta steps; aposta is a
         // bet-level index, so at aposta 0 this divides by zero and the step is infinite or NaN.
         // Example: Ganho 50, aposta 5 gives steps of 10, five frames of about 1 ms.
-        System.Single tmpG = ((System.Single)(Ganho / aposta));
+        System.Single tmpG = Ganho / aposta;
         System.Single oldCreditos = premio;
         while (tmpGanho > 0)
         {
@@ -315,43 +314,38 @@ public partial class CartelaBG : MonoBehaviour
             // The label is only written while the running total is below the final sum, so float
             // overshoot on the last step is never shown; the exact total is written after the
             // loop.
-            if (!(oldCreditos >= premio + Ganho)) txtPremio.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(Tradutor.ganhou(langID), " "), String.Format("{0:$ #,##0.00}", (System.Object)oldCreditos));
+            if (!(oldCreditos >= premio + Ganho)) txtPremio.text = Tradutor.ganhou(langID) + " " + String.Format("{0:$ #,##0.00}", oldCreditos);
             yield return new UnityEngine.WaitForSeconds(0.001f);
         }
 
         // premio is only raised once the whole animation has run; getPremio called during the
         // count-up still returns the old value.
         premio += Ganho;
-        firstBonus = (System.Boolean)false;
-        Ganho = ((System.Single)0);
-        txtPremio.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(Tradutor.ganhou(langID), " "), String.Format("{0:$ #,##0.00}", (System.Object)premio));
+        firstBonus = false;
+        Ganho = 0;
+        txtPremio.text = Tradutor.ganhou(langID) + " " + String.Format("{0:$ #,##0.00}", premio);
         yield break;
     }
 
     public virtual void pagaBonus(System.Single valor)
     {
-        CartelaBG coroutineThis = this;
         valorBonus = valor;
-        StartCoroutine(coroutineThis.Paga(valor));
+        StartCoroutine(Paga(valor));
     }
 
     public virtual System.Single getPremio()
     {
         // The bonus is added to the payout only once: the first call while its count-up runs, or
         // the end of the count-up, clears firstBonus; then premio alone is returned.
-        System.Single tmp = ((System.Single)((premio + valorBonus)));
-        System.Single resultado;
         // pagaBonus() here is the parameterless rule check (no full card and no almost), not the
         // overload that starts the count-up.
         if (pagaBonus() && firstBonus && !(valorBonus <= 0))
         {
             UnityEngine.MonoBehaviour.print("COM BONUS");
             firstBonus = false;
-            resultado = tmp;
+            return premio + valorBonus;
         }
-        else
-            resultado = premio;
-        return resultado;
+        return premio;
     }
 
     private System.Boolean pausado;
@@ -360,34 +354,34 @@ public partial class CartelaBG : MonoBehaviour
 
     public virtual System.Boolean inPause()
     {
-        return (System.Boolean)pausado;
+        return pausado;
     }
 
     private IEnumerator doPause(System.Single tm)
     {
-        this.pausado = (System.Boolean)(System.Boolean)true;
+        this.pausado = true;
         // The wait is scaled by the current timeScale, and WaitForSeconds runs in scaled time, so
         // the real pause stays about tm seconds whatever speed the game runs at. Afterwards
         // timeScale is forced back to 1.
-        yield return new UnityEngine.WaitForSeconds(((System.Single)tm * UnityEngine.Time.timeScale));
-        UnityEngine.Time.timeScale = ((System.Single)1);
+        yield return new UnityEngine.WaitForSeconds(tm * UnityEngine.Time.timeScale);
+        UnityEngine.Time.timeScale = 1;
         // One extra frame passes before pausado is cleared, so inPause() stays true through the
         // frame in which timeScale is reset.
         yield return null;
-        pausado = (System.Boolean)(System.Boolean)false;
+        pausado = false;
         yield break;
     }
 
     public virtual System.Boolean filar()
     {
-        return (System.Boolean)melada;
+        return melada;
     }
 
     public virtual void desativaAcumulado()
     {
         // The jackpot can be switched off only while it has not been won on this card; once
         // saiuAcumulado is set this call does nothing.
-        if (!saiuAcumulado) this.isAcumulado = (System.Boolean)(System.Boolean)false;
+        if (!saiuAcumulado) this.isAcumulado = false;
     }
 
     private void setNormal(System.Int32 n)
@@ -397,17 +391,17 @@ public partial class CartelaBG : MonoBehaviour
 
     public virtual void escondeLinhas()
     {
-        linhaAcumulado.SetActive((System.Boolean)false);
-        linhaBingo.SetActive((System.Boolean)false);
-        linha1.SetActive((System.Boolean)false);
-        linha2.SetActive((System.Boolean)false);
-        linha3.SetActive((System.Boolean)false);
-        almost.SetActive((System.Boolean)false);
-        linhaC.SetActive((System.Boolean)false);
-        Bonus.SetActive((System.Boolean)false);
-        tresLV.SetActive((System.Boolean)false);
-        H.SetActive((System.Boolean)false);
-        linha2col.SetActive((System.Boolean)false);
+        linhaAcumulado.SetActive(false);
+        linhaBingo.SetActive(false);
+        linha1.SetActive(false);
+        linha2.SetActive(false);
+        linha3.SetActive(false);
+        almost.SetActive(false);
+        linhaC.SetActive(false);
+        Bonus.SetActive(false);
+        tresLV.SetActive(false);
+        H.SetActive(false);
+        linha2col.SetActive(false);
     }
 
     /// <summary>
@@ -418,35 +412,35 @@ public partial class CartelaBG : MonoBehaviour
         for (System.Int32 i = 0; i < 15; ++i)
         {
             setNormal(i);
-            num[i].color = ((UnityEngine.Color)UnityEngine.Color.black);
-            curPatern[i] = (System.Boolean)false;
-            vm[i] = (System.Boolean)false;
-            ValorMelado[i] = ((System.Single)0);
+            num[i].color = UnityEngine.Color.black;
+            curPatern[i] = false;
+            vm[i] = false;
+            ValorMelado[i] = 0;
             txtMelado[i].text = string.Empty;
         }
 
-        fezCheia = (System.Boolean)false;
-        fezAlmost = (System.Boolean)false;
-        fezC = (System.Boolean)false;
-        FezBonus = (System.Boolean)false;
-        fezDupla = (System.Boolean)false;
-        fezH = (System.Boolean)false;
-        fez3lv = (System.Boolean)false;
-        fez2lv = (System.Boolean)false;
-        fez1 = (System.Boolean)false;
-        fez2 = (System.Boolean)false;
-        fez3 = (System.Boolean)false;
-        fezQuatroCantos = (System.Boolean)false;
-        firstBonus = (System.Boolean)true;
-        premio = ((System.Single)0);
-        valorBonus = ((System.Single)0);
+        fezCheia = false;
+        fezAlmost = false;
+        fezC = false;
+        FezBonus = false;
+        fezDupla = false;
+        fezH = false;
+        fez3lv = false;
+        fez2lv = false;
+        fez1 = false;
+        fez2 = false;
+        fez3 = false;
+        fezQuatroCantos = false;
+        firstBonus = true;
+        premio = 0;
+        valorBonus = 0;
         conta = 0;
         ExtraIndex = 0;
-        melada = (System.Boolean)false;
-        match_e = (System.Boolean)false;
-        temExtra = (System.Boolean)false;
-        saiuAcumulado = (System.Boolean)false;
-        backGround = (System.Boolean)false;
+        melada = false;
+        match_e = false;
+        temExtra = false;
+        saiuAcumulado = false;
+        backGround = false;
         escondeLinhas();
         for (System.Int32 i = 0; i < miniPremio.Length; ++i)
             miniPremio[i].reset();
@@ -467,7 +461,7 @@ public partial class CartelaBG : MonoBehaviour
 
     public virtual void showLinhasBingo()
     {
-        linhaBingo.SetActive((System.Boolean)true);
+        linhaBingo.SetActive(true);
         for (System.Int32 i = 0; i < miniPremio.Length; ++i)
             miniPremio[i].reset();
     }
@@ -480,17 +474,16 @@ public partial class CartelaBG : MonoBehaviour
     /// </summary>
     public virtual System.Boolean marcouCheia()
     {
-        System.Boolean val = (System.Boolean)true;
         System.Int32 acertos = 0;
-        for (System.Int32 i = 0; i < ((System.Int64)fullPatern.Length); ++i)
-            if (curPatern[fullPatern[i]] == val)
+        for (System.Int32 i = 0; i < fullPatern.Length; ++i)
+            if (curPatern[fullPatern[i]])
                 ++acertos;
 
         // With 15 cells, 14 hits means one number short of a full card; pisca gets prize index 9,
         // the full-card prize.
-        if (acertos == ((System.Int64)fullPatern.Length) - 1)
+        if (acertos == fullPatern.Length - 1)
         {
-            for (System.Int32 i = 0; i < ((System.Int64)fullPatern.Length); ++i)
+            for (System.Int32 i = 0; i < fullPatern.Length; ++i)
                 if (!curPatern[fullPatern[i]])
                 {
                     pisca(fullPatern[i], 9);
@@ -499,23 +492,22 @@ public partial class CartelaBG : MonoBehaviour
 
             // melada is never cleared here; once set, filar() keeps returning true even after the
             // card is completed.
-            melada = (System.Boolean)(System.Boolean)true;
+            melada = true;
         }
 
-        return (System.Boolean)(((System.Int64)((System.Int64)fullPatern.Length) == acertos));
+        return fullPatern.Length == acertos;
     }
 
     public virtual System.Boolean marcouAlmost()
     {
-        System.Boolean val = (System.Boolean)true;
         System.Int32 acertos = 0;
-        for (System.Int32 i = 0; i < ((System.Int64)almostPatern.Length); ++i)
-            if (curPatern[almostPatern[i]] == val)
+        for (System.Int32 i = 0; i < almostPatern.Length; ++i)
+            if (curPatern[almostPatern[i]])
                 ++acertos;
 
-        if (acertos == ((System.Int64)almostPatern.Length) - 1)
+        if (acertos == almostPatern.Length - 1)
         {
-            for (System.Int32 i = 0; i < ((System.Int64)almostPatern.Length); ++i)
+            for (System.Int32 i = 0; i < almostPatern.Length; ++i)
                 if (!curPatern[almostPatern[i]])
                 {
                     pisca(almostPatern[i], 8);
@@ -523,20 +515,19 @@ public partial class CartelaBG : MonoBehaviour
                 }
         }
 
-        return (System.Boolean)(((System.Int64)((System.Int64)almostPatern.Length) == acertos));
+        return almostPatern.Length == acertos;
     }
 
     public virtual System.Boolean marcouC()
     {
-        System.Boolean val = (System.Boolean)true;
         System.Int32 acertos = 0;
-        for (System.Int32 i = 0; i < ((System.Int64)cpatern.Length); ++i)
-            if (curPatern[cpatern[i]] == val)
+        for (System.Int32 i = 0; i < cpatern.Length; ++i)
+            if (curPatern[cpatern[i]])
                 ++acertos;
 
-        if (acertos == ((System.Int64)cpatern.Length) - 1)
+        if (acertos == cpatern.Length - 1)
         {
-            for (System.Int32 i = 0; i < ((System.Int64)cpatern.Length); ++i)
+            for (System.Int32 i = 0; i < cpatern.Length; ++i)
                 if (!curPatern[cpatern[i]])
                 {
                     pisca(cpatern[i], 7);
@@ -544,20 +535,19 @@ public partial class CartelaBG : MonoBehaviour
                 }
         }
 
-        return (System.Boolean)(((System.Int64)((System.Int64)cpatern.Length) == acertos));
+        return cpatern.Length == acertos;
     }
 
     public virtual System.Boolean marcouBonus()
     {
-        System.Boolean val = (System.Boolean)true;
         System.Int32 acertos = 0;
-        for (System.Int32 i = 0; i < ((System.Int64)bonusPatern.Length); ++i)
-            if (curPatern[bonusPatern[i]] == val)
+        for (System.Int32 i = 0; i < bonusPatern.Length; ++i)
+            if (curPatern[bonusPatern[i]])
                 ++acertos;
 
-        if (acertos == ((System.Int64)bonusPatern.Length) - 1)
+        if (acertos == bonusPatern.Length - 1)
         {
-            for (System.Int32 i = 0; i < ((System.Int64)bonusPatern.Length); ++i)
+            for (System.Int32 i = 0; i < bonusPatern.Length; ++i)
                 if (!curPatern[bonusPatern[i]])
                 {
                     pisca(bonusPatern[i], 10);
@@ -565,20 +555,19 @@ public partial class CartelaBG : MonoBehaviour
                 }
         }
 
-        return (System.Boolean)(((System.Int64)((System.Int64)bonusPatern.Length) == acertos));
+        return bonusPatern.Length == acertos;
     }
 
     public virtual System.Boolean marcouH()
     {
-        System.Boolean val = (System.Boolean)true;
         System.Int32 acertos = 0;
-        for (System.Int32 i = 0; i < ((System.Int64)hpatern.Length); ++i)
-            if (curPatern[hpatern[i]] == val)
+        for (System.Int32 i = 0; i < hpatern.Length; ++i)
+            if (curPatern[hpatern[i]])
                 ++acertos;
 
-        if (acertos == ((System.Int64)hpatern.Length) - 1)
+        if (acertos == hpatern.Length - 1)
         {
-            for (System.Int32 i = 0; i < ((System.Int64)hpatern.Length); ++i)
+            for (System.Int32 i = 0; i < hpatern.Length; ++i)
                 if (!curPatern[hpatern[i]])
                 {
                     pisca(hpatern[i], 4);
@@ -586,20 +575,19 @@ public partial class CartelaBG : MonoBehaviour
                 }
         }
 
-        return (System.Boolean)(((System.Int64)((System.Int64)hpatern.Length) == acertos));
+        return hpatern.Length == acertos;
     }
 
     public virtual System.Boolean marcou3col()
     {
-        System.Boolean val = (System.Boolean)true;
         System.Int32 acertos = 0;
-        for (System.Int32 i = 0; i < ((System.Int64)treslinhasv.Length); ++i)
-            if (curPatern[treslinhasv[i]] == val)
+        for (System.Int32 i = 0; i < treslinhasv.Length; ++i)
+            if (curPatern[treslinhasv[i]])
                 ++acertos;
 
-        if (acertos == ((System.Int64)treslinhasv.Length) - 1)
+        if (acertos == treslinhasv.Length - 1)
         {
-            for (System.Int32 i = 0; i < ((System.Int64)treslinhasv.Length); ++i)
+            for (System.Int32 i = 0; i < treslinhasv.Length; ++i)
                 if (!curPatern[treslinhasv[i]])
                 {
                     pisca(treslinhasv[i], 3);
@@ -607,20 +595,19 @@ public partial class CartelaBG : MonoBehaviour
                 }
         }
 
-        return (System.Boolean)(((System.Int64)((System.Int64)treslinhasv.Length) == acertos));
+        return treslinhasv.Length == acertos;
     }
 
     public virtual System.Boolean marcou2Col()
     {
-        System.Boolean val = (System.Boolean)true;
         System.Int32 acertos = 0;
-        for (System.Int32 i = 0; i < ((System.Int64)duaslinhasv.Length); ++i)
-            if (curPatern[duaslinhasv[i]] == val)
+        for (System.Int32 i = 0; i < duaslinhasv.Length; ++i)
+            if (curPatern[duaslinhasv[i]])
                 ++acertos;
 
-        if (acertos == ((System.Int64)duaslinhasv.Length) - 1)
+        if (acertos == duaslinhasv.Length - 1)
         {
-            for (System.Int32 i = 0; i < ((System.Int64)duaslinhasv.Length); ++i)
+            for (System.Int32 i = 0; i < duaslinhasv.Length; ++i)
                 if (!curPatern[duaslinhasv[i]])
                 {
                     pisca(duaslinhasv[i], 2);
@@ -628,20 +615,19 @@ public partial class CartelaBG : MonoBehaviour
                 }
         }
 
-        return (System.Boolean)(((System.Int64)((System.Int64)duaslinhasv.Length) == acertos));
+        return duaslinhasv.Length == acertos;
     }
 
     public virtual System.Boolean marcouQuatroCantos()
     {
-        System.Boolean val = (System.Boolean)true;
         System.Int32 acertos = 0;
-        for (System.Int32 i = 0; i < ((System.Int64)quatrocantospatern.Length); ++i)
-            if (curPatern[quatrocantospatern[i]] == val)
+        for (System.Int32 i = 0; i < quatrocantospatern.Length; ++i)
+            if (curPatern[quatrocantospatern[i]])
                 ++acertos;
 
-        if (acertos == ((System.Int64)quatrocantospatern.Length) - 1)
+        if (acertos == quatrocantospatern.Length - 1)
         {
-            for (System.Int32 i = 0; i < ((System.Int64)quatrocantospatern.Length); ++i)
+            for (System.Int32 i = 0; i < quatrocantospatern.Length; ++i)
                 if (!curPatern[quatrocantospatern[i]])
                 {
                     pisca(quatrocantospatern[i], 0);
@@ -649,20 +635,19 @@ public partial class CartelaBG : MonoBehaviour
                 }
         }
 
-        return (System.Boolean)(((System.Int64)((System.Int64)quatrocantospatern.Length) == acertos));
+        return quatrocantospatern.Length == acertos;
     }
 
     public virtual System.Boolean marcouLinha1()
     {
-        System.Boolean val = (System.Boolean)true;
         System.Int32 acertos = 0;
-        for (System.Int32 i = 0; i < ((System.Int64)l1Patern.Length); ++i)
-            if (curPatern[l1Patern[i]] == val)
+        for (System.Int32 i = 0; i < l1Patern.Length; ++i)
+            if (curPatern[l1Patern[i]])
                 ++acertos;
 
-        if (acertos == ((System.Int64)l1Patern.Length) - 1)
+        if (acertos == l1Patern.Length - 1)
         {
-            for (System.Int32 i = 0; i < ((System.Int64)l1Patern.Length); ++i)
+            for (System.Int32 i = 0; i < l1Patern.Length; ++i)
                 if (!curPatern[l1Patern[i]])
                 {
                     // The missing cell of a line shows the double-line prize (index 5) when
@@ -676,20 +661,19 @@ public partial class CartelaBG : MonoBehaviour
                 }
         }
 
-        return (System.Boolean)(((System.Int64)((System.Int64)l1Patern.Length) == acertos));
+        return l1Patern.Length == acertos;
     }
 
     public virtual System.Boolean marcouLinha2()
     {
-        System.Boolean val = (System.Boolean)true;
         System.Int32 acertos = 0;
-        for (System.Int32 i = 0; i < ((System.Int64)l2Patern.Length); ++i)
-            if (curPatern[l2Patern[i]] == val)
+        for (System.Int32 i = 0; i < l2Patern.Length; ++i)
+            if (curPatern[l2Patern[i]])
                 ++acertos;
 
-        if (acertos == ((System.Int64)l2Patern.Length) - 1)
+        if (acertos == l2Patern.Length - 1)
         {
-            for (System.Int32 i = 0; i < ((System.Int64)l2Patern.Length); ++i)
+            for (System.Int32 i = 0; i < l2Patern.Length; ++i)
                 if (!curPatern[l2Patern[i]])
                 {
                     if (!fezDupla && fez1 || !fezDupla && fez3)
@@ -700,20 +684,19 @@ public partial class CartelaBG : MonoBehaviour
                 }
         }
 
-        return (System.Boolean)(((System.Int64)((System.Int64)l2Patern.Length) == acertos));
+        return l2Patern.Length == acertos;
     }
 
     public virtual System.Boolean marcouLinha3()
     {
-        System.Boolean val = (System.Boolean)true;
         System.Int32 acertos = 0;
-        for (System.Int32 i = 0; i < ((System.Int64)l3Patern.Length); ++i)
-            if (curPatern[l3Patern[i]] == val)
+        for (System.Int32 i = 0; i < l3Patern.Length; ++i)
+            if (curPatern[l3Patern[i]])
                 ++acertos;
 
-        if (acertos == ((System.Int64)l3Patern.Length) - 1)
+        if (acertos == l3Patern.Length - 1)
         {
-            for (System.Int32 i = 0; i < ((System.Int64)l3Patern.Length); ++i)
+            for (System.Int32 i = 0; i < l3Patern.Length; ++i)
                 if (!curPatern[l3Patern[i]])
                 {
                     if (!fezDupla && fez1 || !fezDupla && fez2)
@@ -724,12 +707,12 @@ public partial class CartelaBG : MonoBehaviour
                 }
         }
 
-        return (System.Boolean)(((System.Int64)((System.Int64)l3Patern.Length) == acertos));
+        return l3Patern.Length == acertos;
     }
 
     public virtual void setAposta(System.Int32 ap)
     {
-        aposta = ((System.Int32)ap);
+        aposta = ap;
     }
 
     /// <summary>
@@ -739,19 +722,15 @@ public partial class CartelaBG : MonoBehaviour
     /// </summary>
     public virtual System.Decimal extraPrice()
     {
-        System.Single Valor = ((System.Single)0);
-        System.Single LinhaExtra = ((System.Single)0);
-        System.Single ValorExtra = ((System.Single)0);
-        System.Single Total = ((System.Single)0);
-        Valor = ((System.Single)0);
-        for (System.Int32 i = 0; i < ((System.Int64)ValorMelado.Length); ++i)
+        System.Single Valor = 0;
+        for (System.Int32 i = 0; i < ValorMelado.Length; ++i)
             Valor += ValorMelado[i];
 
-        ValorExtra = ((System.Single)((Valor * 0.035f)));
+        System.Single ValorExtra = Valor * 0.035f;
         // 3.5f * ExtraIndex is a float, so the division by 100 is not integer division.
-        LinhaExtra = ((System.Single)((3.5f * ExtraIndex / 100)));
-        Total = ((System.Single)((ValorExtra * LinhaExtra + ValorExtra)));
-        ExtraIndex = ((System.Int32)(System.Int32)(++ExtraIndex));
+        System.Single LinhaExtra = 3.5f * ExtraIndex / 100;
+        System.Single Total = ValorExtra * LinhaExtra + ValorExtra;
+        ++ExtraIndex;
         return (System.Decimal)Total;
     }
 
@@ -764,17 +743,17 @@ public partial class CartelaBG : MonoBehaviour
     {
         if (!backGround)
         {
-            vm[n] = (System.Boolean)(System.Boolean)true;
+            vm[n] = true;
             amarelo(n);
             if (p < 10)
             {
                 // Amounts of 1 or more are shown rounded to whole numbers with no currency sign;
                 // smaller amounts are formatted as currency with two decimals. ValorMelado keeps
                 // the unrounded value.
-                System.Int32 extra = ((System.Int32)((System.Int32)UnityEngine.Mathf.Round(((System.Single)((premios[p] * apostamult[aposta]))))));
-                ValorMelado[n] = ((System.Single)((premios[p] * apostamult[aposta])));
+                System.Int32 extra = (System.Int32)UnityEngine.Mathf.Round(premios[p] * apostamult[aposta]);
+                ValorMelado[n] = premios[p] * apostamult[aposta];
                 if (!(premios[p] * apostamult[aposta] >= 1F))
-                    txtMelado[n].text = String.Format("{0:$ #,##0.00}", (System.Object)((System.Single)((premios[p] * apostamult[aposta]))));
+                    txtMelado[n].text = String.Format("{0:$ #,##0.00}", premios[p] * apostamult[aposta]);
                 else
                     txtMelado[n].text = extra.ToString();
                 miniPremio[p].pisca(n);
@@ -783,7 +762,7 @@ public partial class CartelaBG : MonoBehaviour
             {
                 // Prize index 6 is 0 in premios, so the bonus amount at stake is written here
                 // directly and shown on panel 6.
-                ValorMelado[n] = ((System.Single)((15F * apostamult[aposta])));
+                ValorMelado[n] = 15F * apostamult[aposta];
                 txtMelado[n].text = "BONUS";
                 miniPremio[6].pisca(n);
             }
@@ -798,13 +777,13 @@ public partial class CartelaBG : MonoBehaviour
     public virtual void amarelo(System.Int32 n)
     {
         numBG[n].Play("amarelo", 0);
-        this.temExtra = (System.Boolean)(System.Boolean)true;
+        this.temExtra = true;
     }
 
     public virtual void verde(System.Int32 n)
     {
         numBG[n].Play("verde", 0);
-        num[n].color = ((UnityEngine.Color)UnityEngine.Color.white);
+        num[n].color = UnityEngine.Color.white;
     }
 
     public virtual void piscap1(System.Int32 n)
@@ -815,7 +794,7 @@ public partial class CartelaBG : MonoBehaviour
 
     public virtual void piscavm(System.Int32 n)
     {
-        vm[n] = (System.Boolean)(System.Boolean)true;
+        vm[n] = true;
     }
 
     public virtual void Start()
@@ -830,7 +809,7 @@ public partial class CartelaBG : MonoBehaviour
             langID = 2;
         else
             langID = 1;
-        capcn.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(Tradutor.cartela_s(langID), ": "), cn.ToString());
+        capcn.text = Tradutor.cartela_s(langID) + ": " + cn.ToString();
     }
 
     public virtual void Update()
@@ -841,8 +820,8 @@ public partial class CartelaBG : MonoBehaviour
     {
         // The number is stored in numeros and shown as text; check later matches by that text, not
         // by numeros.
-        numero = ((System.Int32)(numeros[n] = ((System.Int32)numero)));
-        num[n].text = ((System.Int32)numero).ToString();
+        numeros[n] = numero;
+        num[n].text = numero.ToString();
     }
 
     private System.Int32 sIndex;
@@ -851,38 +830,37 @@ public partial class CartelaBG : MonoBehaviour
     {
         // Marks the next cell of the middle row by reading its shown number; sIndex is never
         // reset, so past five calls it runs off the end of l2Patern.
-        System.String txt = ((System.String)num[l2Patern[sIndex]].text);
-        check(int.Parse(txt));
+        check(int.Parse(num[l2Patern[sIndex]].text));
         ++sIndex;
     }
 
     public virtual System.Boolean e_match()
     {
-        return (System.Boolean)match_e;
+        return match_e;
     }
 
     public virtual void check(System.Int32 n)
     {
         // match_e is cleared on every call, even when the card is already full and the method
         // returns early.
-        this.match_e = (System.Boolean)(System.Boolean)false;
-        UnityEngine.Color32 color = ((UnityEngine.Color32)new UnityEngine.Color32(((System.Byte)88), ((System.Byte)38), ((System.Byte)48), ((System.Byte)255)));
+        this.match_e = false;
+        UnityEngine.Color32 color = new UnityEngine.Color32(88, 38, 48, 255);
         if (fezCheia) return;
         // The drawn number is compared to the cell text in plain decimal, the same form setNum
         // writes.
-        System.String x = ((System.String)n.ToString(string.Empty));
+        System.String x = n.ToString(string.Empty);
         // conta counts every draw passed in, matched or not; it drives the jackpot limit (below
         // 30) and the match flag (above 30).
-        this.conta = ((System.Int32)(System.Int32)(++conta));
+        ++conta;
         for (System.Int32 i = 0; i < 15; ++i)
             if (num[i].text == x)
             {
                 if (!backGround) marca(i);
                 // After 30 draws, match_e reports a new hit on a cell not marked before; a
                 // repeated number does not set it.
-                if (conta > 30 && !curPatern[i]) this.match_e = (System.Boolean)(System.Boolean)true;
-                curPatern[i] = (System.Boolean)(System.Boolean)true;
-                if (!backGround) num[i].color = ((UnityEngine.Color)color);
+                if (conta > 30 && !curPatern[i]) this.match_e = true;
+                curPatern[i] = true;
+                if (!backGround) num[i].color = color;
                 if (!backGround)
                     checkPremio();
                 else checkPremioBackground();
@@ -891,7 +869,7 @@ public partial class CartelaBG : MonoBehaviour
                 break;
             }
 
-        if (conta > 30 && !match_e) this.match_e = (System.Boolean)(System.Boolean)false;
+        if (conta > 30 && !match_e) this.match_e = false;
         if (!backGround)
         {
             // Once any line or double is paid, its line prizes are switched off on the panels so
@@ -901,15 +879,15 @@ public partial class CartelaBG : MonoBehaviour
                 if (fez1) miniPremio[5].desligaBloco(l1Patern);
                 if (fez2) miniPremio[5].desligaBloco(l2Patern);
                 if (fez3) miniPremio[5].desligaBloco(l3Patern);
-                miniPremio[1].desligaBloco(((System.Int32[])l1Patern));
-                miniPremio[1].desligaBloco(((System.Int32[])l2Patern));
-                miniPremio[1].desligaBloco(((System.Int32[])l3Patern));
+                miniPremio[1].desligaBloco(l1Patern);
+                miniPremio[1].desligaBloco(l2Patern);
+                miniPremio[1].desligaBloco(l3Patern);
             }
             else if (fez1 || fez2 || fez3)
             {
-                miniPremio[1].desligaBloco(((System.Int32[])l1Patern));
-                miniPremio[1].desligaBloco(((System.Int32[])l2Patern));
-                miniPremio[1].desligaBloco(((System.Int32[])l3Patern));
+                miniPremio[1].desligaBloco(l1Patern);
+                miniPremio[1].desligaBloco(l2Patern);
+                miniPremio[1].desligaBloco(l3Patern);
             }
 
             if (melada)
@@ -953,70 +931,69 @@ public partial class CartelaBG : MonoBehaviour
 
     public virtual void checkPremio()
     {
-        CartelaBG coroutineThis = this;
         // The full card, almost and C shape are exclusive tiers checked from largest down; only
         // the first one reached in a draw is taken, and the smaller patterns are only checked when
         // none of those three hits.
-        premio = ((System.Single)0);
+        premio = 0;
         if (!fezCheia && marcouCheia())
         {
-            this.fezCheia = (System.Boolean)(System.Boolean)true;
+            this.fezCheia = true;
             escondeLinhas();
             showLinhasBingo();
-            UnityEngine.MonoBehaviour.print(RuntimeServices.op_Addition("CONTA: ", (System.Object)conta));
+            UnityEngine.MonoBehaviour.print("CONTA: " + conta);
             // A full card within fewer than 30 draws wins the jackpot while it is above zero;
             // otherwise the jackpot is set to 0 and the fixed full-card prize applies.
             if (conta < 30 && !(acumulado <= 0))
             {
                 escondeLinhas();
-                linhaAcumulado.SetActive((System.Boolean)true);
+                linhaAcumulado.SetActive(true);
                 sndAcumulado.Play();
-                StartCoroutine(coroutineThis.doPause(((System.Single)10)));
-                this.saiuAcumulado = (System.Boolean)(System.Boolean)true;
-                this.premio = ((System.Single)acumulado);
+                StartCoroutine(doPause(10));
+                this.saiuAcumulado = true;
+                this.premio = acumulado;
             }
             else
             {
-                this.acumulado = ((System.Single)0);
+                this.acumulado = 0;
                 sndBingo.Play();
-                StartCoroutine(coroutineThis.doPause(((System.Single)10)));
-                this.premio = ((System.Single)((premios[9] * apostamult[aposta])));
+                StartCoroutine(doPause(10));
+                this.premio = premios[9] * apostamult[aposta];
             }
 
             ligaBloco(fullPatern, 9);
             if (!(premio <= 0))
-                txtPremio.text = ((System.Single)premio).ToString();
+                txtPremio.text = premio.ToString();
             else
                 txtPremio.text = string.Empty;
         }
         else if (!fezAlmost && marcouAlmost())
         {
-            this.fezAlmost = (System.Boolean)(System.Boolean)true;
-            almost.SetActive((System.Boolean)true);
-            premio = ((System.Single)((premios[8] * apostamult[aposta])));
+            this.fezAlmost = true;
+            almost.SetActive(true);
+            premio = premios[8] * apostamult[aposta];
             sndPerimetro.Play();
-            StartCoroutine(coroutineThis.doPause(((System.Single)sndPerimetro.clip.length)));
+            StartCoroutine(doPause(sndPerimetro.clip.length));
             ligaBloco(almostPatern, 8);
         }
         else if (!fezC && marcouC())
         {
-            this.fezC = (System.Boolean)(System.Boolean)true;
-            linhaC.SetActive((System.Boolean)true);
-            premio = ((System.Single)((premios[7] * apostamult[aposta])));
+            this.fezC = true;
+            linhaC.SetActive(true);
+            premio = premios[7] * apostamult[aposta];
             sndDuploTriangulo.Play();
-            StartCoroutine(coroutineThis.doPause(((System.Single)sndDuploTriangulo.clip.length)));
+            StartCoroutine(doPause(sndDuploTriangulo.clip.length));
             ligaBloco(cpatern, 7);
         }
         else
         {
             if (!FezBonus && marcouBonus())
             {
-                this.FezBonus = (System.Boolean)(System.Boolean)true;
-                Bonus.SetActive((System.Boolean)true);
+                this.FezBonus = true;
+                Bonus.SetActive(true);
                 sndBonus.Play();
-                StartCoroutine(coroutineThis.doPause(((System.Single)sndBonus.clip.length)));
+                StartCoroutine(doPause(sndBonus.clip.length));
                 ligaBloco(bonusPatern, 6);
-                VariaveisBingo.inBonus = (System.Boolean)(System.Boolean)true;
+                VariaveisBingo.inBonus = true;
             }
 
             // A double line is two of the three rows complete. It must be checked before the
@@ -1024,25 +1001,25 @@ public partial class CartelaBG : MonoBehaviour
             // pick the double or single-line prize.
             if (!fezDupla && marcouLinha1() && marcouLinha2() || (!fezDupla && marcouLinha1() && marcouLinha3() || !fezDupla && marcouLinha3() && marcouLinha2()))
             {
-                this.fezDupla = (System.Boolean)(System.Boolean)true;
+                this.fezDupla = true;
                 sndLinhaDupla.Play();
-                StartCoroutine(coroutineThis.doPause(((System.Single)sndLinhaDupla.clip.length)));
+                StartCoroutine(doPause(sndLinhaDupla.clip.length));
                 if (marcouLinha1())
                 {
                     ligaBloco(l1Patern, 5);
-                    linha1.SetActive((System.Boolean)true);
+                    linha1.SetActive(true);
                 }
 
                 if (marcouLinha2())
                 {
                     ligaBloco(l2Patern, 5);
-                    linha2.SetActive((System.Boolean)true);
+                    linha2.SetActive(true);
                 }
 
                 if (marcouLinha3())
                 {
                     ligaBloco(l3Patern, 5);
-                    linha3.SetActive((System.Boolean)true);
+                    linha3.SetActive(true);
                 }
 
                 miniPremio[5].ligaLinha(5);
@@ -1052,65 +1029,65 @@ public partial class CartelaBG : MonoBehaviour
             // pause.
             if (!fez3lv && marcou3col())
             {
-                this.fez3lv = (System.Boolean)(System.Boolean)true;
-                tresLV.SetActive((System.Boolean)true);
+                this.fez3lv = true;
+                tresLV.SetActive(true);
                 sndM.Play();
                 ligaBloco(treslinhasv, 3);
             }
 
             if (!fezH && marcouH())
             {
-                this.fezH = (System.Boolean)(System.Boolean)true;
+                this.fezH = true;
                 sndH.Play();
-                StartCoroutine(coroutineThis.doPause(((System.Single)sndH.clip.length)));
+                StartCoroutine(doPause(sndH.clip.length));
                 ligaBloco(hpatern, 4);
-                H.SetActive((System.Boolean)true);
+                H.SetActive(true);
             }
 
             if (!fez2lv && marcou2Col())
             {
-                this.fez2lv = (System.Boolean)(System.Boolean)true;
-                linha2col.SetActive((System.Boolean)true);
+                this.fez2lv = true;
+                linha2col.SetActive(true);
                 snd2col.Play();
-                StartCoroutine(coroutineThis.doPause(((System.Single)snd2col.clip.length)));
+                StartCoroutine(doPause(snd2col.clip.length));
                 ligaBloco(duaslinhasv, 2);
             }
 
             if (!fezQuatroCantos && marcouQuatroCantos())
             {
-                this.fezQuatroCantos = (System.Boolean)(System.Boolean)true;
+                this.fezQuatroCantos = true;
                 sndBaixo.Play();
-                StartCoroutine(coroutineThis.doPause(((System.Single)sndBaixo.clip.length)));
+                StartCoroutine(doPause(sndBaixo.clip.length));
                 ligaBloco(quatrocantospatern, 0);
             }
 
             if (!fez1 && marcouLinha1())
             {
-                this.fez1 = (System.Boolean)(System.Boolean)true;
-                linha1.SetActive((System.Boolean)true);
+                this.fez1 = true;
+                linha1.SetActive(true);
                 miniPremio[1].ligaLinha(1);
                 sndLinha.Play();
-                StartCoroutine(coroutineThis.doPause(((System.Single)sndLinha.clip.length)));
+                StartCoroutine(doPause(sndLinha.clip.length));
                 ligaBloco(l1Patern, 1);
             }
 
             if (!fez2 && marcouLinha2())
             {
-                this.fez2 = (System.Boolean)(System.Boolean)true;
-                linha2.SetActive((System.Boolean)true);
+                this.fez2 = true;
+                linha2.SetActive(true);
                 sndLinha.Play();
                 miniPremio[1].ligaLinha(1);
-                StartCoroutine(coroutineThis.doPause(((System.Single)sndLinha.clip.length)));
+                StartCoroutine(doPause(sndLinha.clip.length));
                 ligaBloco(l2Patern, 1);
             }
 
             if (!fez3 && marcouLinha3())
             {
-                this.fez3 = (System.Boolean)(System.Boolean)true;
-                linha3.SetActive((System.Boolean)true);
+                this.fez3 = true;
+                linha3.SetActive(true);
                 miniPremio[1].ligaLinha(1);
                 sndLinha.Play();
-                StartCoroutine(coroutineThis.doPause(((System.Single)sndLinha.clip.length)));
+                StartCoroutine(doPause(sndLinha.clip.length));
                 ligaBloco(l3Patern, 1);
             }
 
@@ -1118,9 +1095,9 @@ public partial class CartelaBG : MonoBehaviour
             // by a line in the same draw is caught here without lighting its block.
             if (!fezQuatroCantos && marcouQuatroCantos())
             {
-                this.fezQuatroCantos = (System.Boolean)(System.Boolean)true;
+                this.fezQuatroCantos = true;
                 sndBaixo.Play();
-                StartCoroutine(coroutineThis.doPause(((System.Single)sndBaixo.clip.length)));
+                StartCoroutine(doPause(sndBaixo.clip.length));
             }
         }
 
@@ -1133,43 +1110,43 @@ public partial class CartelaBG : MonoBehaviour
     /// </summary>
     public virtual void checkPremioBackground()
     {
-        premio = ((System.Single)0);
+        premio = 0;
         if (!fezCheia && marcouCheia())
         {
-            this.fezCheia = (System.Boolean)(System.Boolean)true;
+            this.fezCheia = true;
             if (conta < 30 && !(acumulado <= 0))
             {
-                this.saiuAcumulado = (System.Boolean)(System.Boolean)true;
-                this.premio = ((System.Single)acumulado);
+                this.saiuAcumulado = true;
+                this.premio = acumulado;
             }
             else
             {
-                this.acumulado = ((System.Single)0);
-                premio = ((System.Single)((premios[9] * apostamult[aposta])));
+                this.acumulado = 0;
+                premio = premios[9] * apostamult[aposta];
             }
         }
         else if (!fezAlmost && marcouAlmost())
         {
-            this.fezAlmost = (System.Boolean)(System.Boolean)true;
-            premio = ((System.Single)((premios[8] * apostamult[aposta])));
+            this.fezAlmost = true;
+            premio = premios[8] * apostamult[aposta];
         }
         else if (!fezC && marcouC())
         {
-            this.fezC = (System.Boolean)(System.Boolean)true;
-            premio = ((System.Single)((premios[7] * apostamult[aposta])));
+            this.fezC = true;
+            premio = premios[7] * apostamult[aposta];
         }
         else
         {
-            if (!FezBonus && marcouBonus()) this.FezBonus = (System.Boolean)(System.Boolean)true;
-            if (!fezDupla && marcouLinha1() && marcouLinha2() || (!fezDupla && marcouLinha1() && marcouLinha3() || !fezDupla && marcouLinha3() && marcouLinha2())) this.fezDupla = (System.Boolean)(System.Boolean)true;
-            if (!fez3lv && marcou3col()) this.fez3lv = (System.Boolean)(System.Boolean)true;
-            if (!fezH && marcouH()) this.fezH = (System.Boolean)(System.Boolean)true;
-            if (!fez2lv && marcou2Col()) this.fez2lv = (System.Boolean)(System.Boolean)true;
-            if (!fezQuatroCantos && marcouQuatroCantos()) this.fezQuatroCantos = (System.Boolean)(System.Boolean)true;
-            if (!fez1 && marcouLinha1()) this.fez1 = (System.Boolean)(System.Boolean)true;
-            if (!fez2 && marcouLinha2()) this.fez2 = (System.Boolean)(System.Boolean)true;
-            if (!fez3 && marcouLinha3()) this.fez3 = (System.Boolean)(System.Boolean)true;
-            if (!fezQuatroCantos && marcouQuatroCantos()) this.fezQuatroCantos = (System.Boolean)(System.Boolean)true;
+            if (!FezBonus && marcouBonus()) this.FezBonus = true;
+            if (!fezDupla && marcouLinha1() && marcouLinha2() || (!fezDupla && marcouLinha1() && marcouLinha3() || !fezDupla && marcouLinha3() && marcouLinha2())) this.fezDupla = true;
+            if (!fez3lv && marcou3col()) this.fez3lv = true;
+            if (!fezH && marcouH()) this.fezH = true;
+            if (!fez2lv && marcou2Col()) this.fez2lv = true;
+            if (!fezQuatroCantos && marcouQuatroCantos()) this.fezQuatroCantos = true;
+            if (!fez1 && marcouLinha1()) this.fez1 = true;
+            if (!fez2 && marcouLinha2()) this.fez2 = true;
+            if (!fez3 && marcouLinha3()) this.fez3 = true;
+            if (!fezQuatroCantos && marcouQuatroCantos()) this.fezQuatroCantos = true;
         }
 
         calculaPremio();
@@ -1179,26 +1156,25 @@ public partial class CartelaBG : MonoBehaviour
     {
         // The payout is rebuilt from the flags on each call. A larger prize that is won switches
         // off the smaller prizes it contains (the paga* checks), so those are not paid twice.
-        premio = ((System.Single)0);
-        if (fezQuatroCantos && paga4Cantos()) premio += ((System.Single)((premios[0] * apostamult[aposta])));
-        if (fez1 && pagaLinha1()) premio += ((System.Single)((premios[1] * apostamult[aposta])));
-        if (fez2 && pagaLinha2()) premio += ((System.Single)((premios[1] * apostamult[aposta])));
-        if (fez3 && pagaLinha3()) premio += ((System.Single)((premios[1] * apostamult[aposta])));
-        if (fez2lv && paga2LV()) premio += ((System.Single)((premios[2] * apostamult[aposta])));
-        if (fez3lv && paga3LV()) premio += ((System.Single)((premios[3] * apostamult[aposta])));
-        if (fezH && pagaH()) premio += ((System.Single)((premios[4] * apostamult[aposta])));
-        if (fezDupla && pagaDupla()) premio += ((System.Single)((premios[5] * apostamult[aposta])));
-        if (FezBonus && pagaBonus()) premio += ((System.Single)valorBonus);
-        if (fezC && pagaC()) premio += ((System.Single)((premios[7] * apostamult[aposta])));
-        if (fezAlmost && pagaAlmost()) premio += ((System.Single)((premios[8] * apostamult[aposta])));
+        premio = 0;
+        if (fezQuatroCantos && paga4Cantos()) premio += premios[0] * apostamult[aposta];
+        if (fez1 && pagaLinha1()) premio += premios[1] * apostamult[aposta];
+        if (fez2 && pagaLinha2()) premio += premios[1] * apostamult[aposta];
+        if (fez3 && pagaLinha3()) premio += premios[1] * apostamult[aposta];
+        if (fez2lv && paga2LV()) premio += premios[2] * apostamult[aposta];
+        if (fez3lv && paga3LV()) premio += premios[3] * apostamult[aposta];
+        if (fezH && pagaH()) premio += premios[4] * apostamult[aposta];
+        if (fezDupla && pagaDupla()) premio += premios[5] * apostamult[aposta];
+        if (FezBonus && pagaBonus()) premio += valorBonus;
+        if (fezC && pagaC()) premio += premios[7] * apostamult[aposta];
+        if (fezAlmost && pagaAlmost()) premio += premios[8] * apostamult[aposta];
         // acumulado is set to 0 when the full card misses the jackpot, so that case pays the fixed
         // full-card prize on top of the others. When the jackpot is won it replaces the whole sum.
-        if (fezCheia && acumulado == 0) premio += ((System.Single)((premios[9] * apostamult[aposta])));
-        else if (fezCheia && !(acumulado <= 0)) premio = ((System.Single)acumulado);
+        if (fezCheia && acumulado == 0) premio += premios[9] * apostamult[aposta];
+        else if (fezCheia && !(acumulado <= 0)) premio = acumulado;
         if (!backGround)
         {
-            txtPremio.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(Tradutor.ganhou(langID), " "),
-                                                        String.Format("{0:$ #,##0.00}", (System.Object)((System.Single)premio)));
+            txtPremio.text = Tradutor.ganhou(langID) + " " + String.Format("{0:$ #,##0.00}", premio);
             Alterou = true;
             StartCoroutine(Rec());
         }
@@ -1210,52 +1186,52 @@ public partial class CartelaBG : MonoBehaviour
     /// </summary>
     public virtual System.Boolean paga4Cantos()
     {
-        return (System.Boolean)((!(!fez2lv && !fez3lv && !fezH && !FezBonus && !fezC && !fezAlmost && !fezCheia && !fezDupla1_3()) ? 0 : 1) != 0);
+        return !fez2lv && !fez3lv && !fezH && !FezBonus && !fezC && !fezAlmost && !fezCheia && !fezDupla1_3();
     }
 
     public virtual System.Boolean pagaLinha1()
     {
-        return (System.Boolean)((!(!fezCheia && !fezC && !fez2 && !fez3) ? 0 : 1) != 0);
+        return !fezCheia && !fezC && !fez2 && !fez3;
     }
 
     public virtual System.Boolean pagaLinha2()
     {
-        return (System.Boolean)((!(!fezCheia && !fezAlmost && !fezH && !fez1 && !fez3) ? 0 : 1) != 0);
+        return !fezCheia && !fezAlmost && !fezH && !fez1 && !fez3;
     }
 
     public virtual System.Boolean pagaLinha3()
     {
-        return (System.Boolean)((!(!fezCheia && !fezC && !fez1 && !fez2) ? 0 : 1) != 0);
+        return !fezCheia && !fezC && !fez1 && !fez2;
     }
 
     public virtual System.Boolean paga2LV()
     {
-        return (System.Boolean)((!(!fezCheia && !fezAlmost && !fezH && !fez3lv) ? 0 : 1) != 0);
+        return !fezCheia && !fezAlmost && !fezH && !fez3lv;
     }
 
     public virtual System.Boolean paga3LV()
     {
-        return (System.Boolean)((!(!fezCheia && !fezAlmost) ? 0 : 1) != 0);
+        return !fezCheia && !fezAlmost;
     }
 
     public virtual System.Boolean pagaH()
     {
-        return (System.Boolean)((!(!fezCheia && !fezAlmost) ? 0 : 1) != 0);
+        return !fezCheia && !fezAlmost;
     }
 
     public virtual System.Boolean pagaDupla()
     {
-        return (System.Boolean)((!(!fezCheia && !fezAlmost && !fezC) ? 0 : 1) != 0);
+        return !fezCheia && !fezAlmost && !fezC;
     }
 
     public virtual System.Boolean pagaBonus()
     {
-        return (System.Boolean)((!(!fezCheia && !fezAlmost) ? 0 : 1) != 0);
+        return !fezCheia && !fezAlmost;
     }
 
     public virtual System.Boolean pagaC()
     {
-        return (System.Boolean)((!(!fezCheia && !fezAlmost) ? 0 : 1) != 0);
+        return !fezCheia && !fezAlmost;
     }
 
     /// <summary>
@@ -1264,21 +1240,21 @@ public partial class CartelaBG : MonoBehaviour
     /// </summary>
     public virtual System.Boolean pagaAlmost()
     {
-        return (System.Boolean)((fezCheia ? 0 : 1) != 0);
+        return !fezCheia;
     }
 
     public virtual System.Boolean fezDupla1_2()
     {
-        return (System.Boolean)((!(fez1 && fez2) ? 0 : 1) != 0);
+        return fez1 && fez2;
     }
 
     public virtual System.Boolean fezDupla2_3()
     {
-        return (System.Boolean)((!(fez2 && fez3) ? 0 : 1) != 0);
+        return fez2 && fez3;
     }
 
     public virtual System.Boolean fezDupla1_3()
     {
-        return (System.Boolean)((!(fez1 && fez3) ? 0 : 1) != 0);
+        return fez1 && fez3;
     }
 }

@@ -1,15 +1,6 @@
-// Stand-in for the scripting runtime libraries that the scripts import (Boo.Lang, UnityScript.Lang),
+// Stand-in for the scripting runtime library that the scripts import (UnityScript.Lang),
 // which no registry serves: only the members the scripts call.
 using System.Collections.Generic;
-
-namespace Boo.Lang.Runtime
-{
-    public static class RuntimeServices
-    {
-        public static string op_Addition(string lhs, string rhs) => lhs + rhs;
-        public static string op_Addition(string lhs, object rhs) => lhs + rhs;
-    }
-}
 
 namespace UnityScript.Lang
 {
