@@ -76,7 +76,7 @@ public class chutabola : MonoBehaviour
 		{
 			// Only x and y are moved; z is kept from the current position, so the path is followed
 			// in 2D.
-			transform.position = (Vector3)Vector2.MoveTowards((Vector2)transform.position, (Vector2)pos.position, Time.deltaTime * speed);
+			transform.position = Vector2.MoveTowards(transform.position, pos.position, Time.deltaTime * speed);
 		}
 		else if (transform.position == pos.position)
 		{
@@ -115,56 +115,50 @@ public class chutabola : MonoBehaviour
 			{
 				if (pfinal != null)
 				{
-					float x = pfinal.transform.position.x - reducao;
 					Vector3 position = pfinal.transform.position;
-					position.x = x;
+					position.x -= reducao;
 					pfinal.transform.position = position;
 				}
 			}
 			else if (pfinal != null)
 			{
-				float x2 = pfinal.transform.position.x + reducao;
-				Vector3 position3 = pfinal.transform.position;
-				position3.x = x2;
-				pfinal.transform.position = position3;
+				Vector3 position = pfinal.transform.position;
+				position.x += reducao;
+				pfinal.transform.position = position;
 			}
 			if (!reducaodn)
 			{
 				if (pfinal != null)
 				{
-					float y = pfinal.transform.position.y + reducaoy;
-					Vector3 position5 = pfinal.transform.position;
-					position5.y = y;
-					pfinal.transform.position = position5;
+					Vector3 position = pfinal.transform.position;
+					position.y += reducaoy;
+					pfinal.transform.position = position;
 				}
 			}
 			else if (pfinal != null)
 			{
-				float y2 = pfinal.transform.position.y - reducaoy;
-				Vector3 position7 = pfinal.transform.position;
-				position7.y = y2;
-				pfinal.transform.position = position7;
+				Vector3 position = pfinal.transform.position;
+				position.y -= reducaoy;
+				pfinal.transform.position = position;
 				// The ReduzPath objects are lowered by the same reducaoy only when reducaodn is
 				// set, so they stay lined up with pfinal.
 				if (ReduzPath.Length > 0)
 				{
 					for (int i = 0; i < ReduzPath.Length; i++)
 					{
-						float y3 = ReduzPath[i].transform.position.y - reducaoy;
-						Vector3 position9 = ReduzPath[i].transform.position;
-						position9.y = y3;
-						ReduzPath[i].transform.position = position9;
+						Vector3 pathPosition = ReduzPath[i].transform.position;
+						pathPosition.y -= reducaoy;
+						ReduzPath[i].transform.position = pathPosition;
 					}
 				}
 			}
 		}
 		if (!isExtra)
 		{
-			int z = 0;
 			Quaternion rotation = transform.rotation;
 			// Sets the raw quaternion z component, not an angle, to zero and leaves x, y and w as
 			// they are.
-			rotation.z = z;
+			rotation.z = 0;
 			transform.rotation = rotation;
 		}
 		else if (animou)

@@ -54,7 +54,7 @@ public class menuBolas : MonoBehaviour
 	}
 	if (transform.position != pos.position)
 	{
-		transform.position = (Vector3)Vector2.MoveTowards((Vector2)transform.position, (Vector2)pos.position, Time.deltaTime * speed);
+		transform.position = Vector2.MoveTowards(transform.position, pos.position, Time.deltaTime * speed);
 	}
 	else if (transform.position == pos.position)
 	{

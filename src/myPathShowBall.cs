@@ -80,7 +80,7 @@ public class myPathShowBall : MonoBehaviour
 		}
 		if ((Vector2)transform.position != (Vector2)pos.position)
 		{
-			transform.position = (Vector3)Vector2.MoveTowards((Vector2)transform.position, (Vector2)pos.position, Time.deltaTime * speed);
+			transform.position = Vector2.MoveTowards(transform.position, pos.position, Time.deltaTime * speed);
 		}
 		else if ((Vector2)transform.position == (Vector2)pos.position)
 		{
@@ -110,43 +110,38 @@ public class myPathShowBall : MonoBehaviour
 			{
 				if (pfinal != null)
 				{
-					float x = pfinal.transform.position.x - reducao;
 					Vector3 position = pfinal.transform.position;
-					position.x = x;
+					position.x -= reducao;
 					pfinal.transform.position = position;
 				}
 			}
 			else if (pfinal != null)
 			{
-				float x2 = pfinal.transform.position.x + reducao;
-				Vector3 position3 = pfinal.transform.position;
-				position3.x = x2;
-				pfinal.transform.position = position3;
+				Vector3 position = pfinal.transform.position;
+				position.x += reducao;
+				pfinal.transform.position = position;
 			}
 			if (!reducaodn)
 			{
 				if (pfinal != null)
 				{
-					float y = pfinal.transform.position.y + reducaoy;
-					Vector3 position5 = pfinal.transform.position;
-					position5.y = y;
-					pfinal.transform.position = position5;
+					Vector3 position = pfinal.transform.position;
+					position.y += reducaoy;
+					pfinal.transform.position = position;
 				}
 			}
 			else if (pfinal != null)
 			{
-				float y2 = pfinal.transform.position.y - reducaoy;
-				Vector3 position7 = pfinal.transform.position;
-				position7.y = y2;
-				pfinal.transform.position = position7;
+				Vector3 position = pfinal.transform.position;
+				position.y -= reducaoy;
+				pfinal.transform.position = position;
 			}
 		}
 		if (!isExtra)
 		{
-			int z = 0;
 			// Zeroes the quaternion z component directly rather than an Euler angle.
 			Quaternion rotation = transform.rotation;
-			rotation.z = z;
+			rotation.z = 0;
 			transform.rotation = rotation;
 		}
 		else if (animou)
