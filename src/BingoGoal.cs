@@ -227,30 +227,30 @@ public class BingoGoal : MonoBehaviour
 		if (IndexAcumulado<2) IndexAcumulado++; else IndexAcumulado=0;
 	}
 	/// <summary>
-	/// Shuffle the specified texts.
+	/// Shuffles the given values.
 	/// </summary>
-	/// <param name="texts">Texts.</param>
-	public virtual void shuffle(int[] texts) {
-		for (int i = 0; i < texts.Length; i++)
+	/// <param name="valores">The ball numbers.</param>
+	public virtual void shuffle(int[] valores) {
+		for (int i = 0; i < valores.Length; i++)
 		{
-			int tmp = texts[i];
-			int r = Random.Range(i, texts.Length);
-			texts[i] = texts[r];
-			texts[r] = tmp;
+			int tmp = valores[i];
+			int r = Random.Range(i, valores.Length);
+			valores[i] = valores[r];
+			valores[r] = tmp;
 		}		
 	}
 	/// <summary>
-	/// Shuffles the limit.
+	/// Shuffles the first tamanho values.
 	/// </summary>
-	/// <param name="texts">Texts.</param>
-	/// <param name="tamanho">Tamanho.</param>
-	public virtual void shuffleLimit(int[] texts,int tamanho) {
+	/// <param name="valores">The ball numbers.</param>
+	/// <param name="tamanho">How many of them.</param>
+	public virtual void shuffleLimit(int[] valores,int tamanho) {
 		for (int i = 0; i < tamanho; i++)
 		{
-			int tmp = texts[i];
+			int tmp = valores[i];
 			int r = Random.Range(i, tamanho);
-			texts[i] = texts[r];
-			texts[r] = tmp;
+			valores[i] = valores[r];
+			valores[r] = tmp;
 		}		
 	}
 	/// <summary>
@@ -275,15 +275,11 @@ public class BingoGoal : MonoBehaviour
 	/// True when any open card is paused; closed cards are ignored.
 	/// </summary>
 	private bool inPause() {
-		return  (
-			(
-				(Aberta[0] && Cartela1_s.inPause())  ||
-				(Aberta[1] && Cartela2_s.inPause())  ||
-				(Aberta[2] && Cartela3_s.inPause())  ||
-				(Aberta[3] && Cartela4_s.inPause())
-			) 
-			? 1 : 0
-		) != 0;
+		return
+			(Aberta[0] && Cartela1_s.inPause())  ||
+			(Aberta[1] && Cartela2_s.inPause())  ||
+			(Aberta[2] && Cartela3_s.inPause())  ||
+			(Aberta[3] && Cartela4_s.inPause());
 	}
 	/// <summary>
 	/// Sorteio de bolas. A rotina de sorteio eh geral para todos
@@ -587,13 +583,12 @@ public class BingoGoal : MonoBehaviour
 	}
 	//Toda rotina da animacao do extra
 	public virtual IEnumerator doExtra() {
-		var bni = bolas[curBall];
 		if (extraIndex<12) {
 			clone = (GameObject) Instantiate(bolaExtra1,extraPos.position,extraPos.rotation);
 			clone.tag = "clone";
 			var cs = clone.GetComponent("myPathShowBall") as myPathShowBall;
 			cs.speed = 30;
-			cs.setCor(bni);
+			cs.setCor(bolas[curBall]);
 			cs.terminou = true;
 			yield return new WaitForSeconds(.3f);
 			// Price is recomputed after checking, because each card's extra price depends on its
@@ -657,7 +652,6 @@ public class BingoGoal : MonoBehaviour
 	}
 	//cria clone da bola a ser jogada
 	public virtual void doClone() {
-		var nBall = bolas[curBall];
 		if (curBall<15)
 			clone = (GameObject) Instantiate(bola1,stpos.position,stpos.rotation);
 		else if (curBall<30)
@@ -667,7 +661,7 @@ public class BingoGoal : MonoBehaviour
 		if (turbo)
 		cs.speed = 45; else
 		cs.speed = 7; //repeat bola segue o path repeat
-		cs.setCor(nBall); //repetepinta a bola colorida de acordo com o valor que ela teria na posicao.
+		cs.setCor(bolas[curBall]); //repetepinta a bola colorida de acordo com o valor que ela teria na posicao.
 		cs.terminou = false; //start ball
 	}
 	/// <summary>
@@ -684,7 +678,7 @@ public class BingoGoal : MonoBehaviour
 	/// True only while the regular draw is between ball 1 and ball 29.
 	/// </summary>
 	private bool sorteando() {
-		return ((curBall>0 && curBall<30) ? 1 : 0) != 0;
+		return curBall>0 && curBall<30;
 	}
 	private void permiteClicks() {
 		cancelClicks = 0;
@@ -814,17 +808,14 @@ public class BingoGoal : MonoBehaviour
 	//reset do jogo (limpa as cartelas e numeros já clonados)
 	public virtual void reset() {
 		GameObject[] clones = GameObject.FindGameObjectsWithTag("clone");
-		int i = clones.Length;
 		// Shuffle runs before mathBingo below, which may reorder bolas again.
 		shuffle(bolas); //tenta confundir ao maximo os espertalhoes
 		foreach (GameObject x in clones) {
 				Destroy(x);
-				i--;
 		}
 		for (int p=0;p<paths.Length;p++) {
-			var newy = pathsy[p]; //recupera valor original de posicao y
 			var newposition = paths[p].transform.position;
-			newposition.y = newy;
+			newposition.y = pathsy[p]; //recupera valor original de posicao y
 			paths[p].transform.position = newposition;  
 		}
 		Cartela1_s.Reset();
@@ -833,26 +824,21 @@ public class BingoGoal : MonoBehaviour
 		Cartela4_s.Reset();
 		//Agora abaixo apenas reposiciona as animacoes de fim de jogo
 		trocouNumeros = false;
-		var newx = fimx1;
 		var novapos = fim1.position;
-		novapos.x = newx;	
+		novapos.x = fimx1;	
 		fim1.position = novapos;
-		newx = fimx2;
 		novapos = fim2.position;
-		novapos.x = newx;	
+		novapos.x = fimx2;	
 		fim2.position = novapos;
-		newx = fimx3;
 		novapos = fim3.position;
-		novapos.x = newx;	
+		novapos.x = fimx3;	
 		fim3.position = novapos;
 		bandeira.SetActive(false); //retira bandeira se existir não precisa esconder em outro momento
-		var chutey = chute1pos_y; //retira posicao original da tampinha para simular repeticao ate extra (ou fora de hora)
 		var novo1pos = chute1pos.transform.position;
-		novo1pos.y = chutey;
+		novo1pos.y = chute1pos_y; //retira posicao original da tampinha para simular repeticao ate extra (ou fora de hora)
 		chute1pos.transform.position = novo1pos;  
-		chutey = chute2pos_y;
 		var novo2pos = chute2pos.transform.position;
-		novo2pos.y = chutey;
+		novo2pos.y = chute2pos_y;
 		chute2pos.transform.position = novo2pos;
 		txtInf.text = Tradutor.facaaposta(langID);
 		curBall = 0;
@@ -918,10 +904,10 @@ public class BingoGoal : MonoBehaviour
 		}
 		else
 		{
-			var analize = (Animator) abreFecha[cart].GetComponent("Animator");
+			var animCapa = (Animator) abreFecha[cart].GetComponent("Animator");
 			if (Aberta[cart] && CartCnt > 0) {
 				abreFecha[cart].SetActive(true); 
-				analize.Play("fecharc",0);
+				animCapa.Play("fecharc",0);
 				sndCardOn.Play();
 				Aberta[cart]=false;
 				CartCnt--;
@@ -930,7 +916,7 @@ public class BingoGoal : MonoBehaviour
 					// alterando blocks further toggles until removeCapa hides the cover 0.7
 					// seconds later.
 					alterando = true;
-					analize.Play("abrecartela",0);
+					animCapa.Play("abrecartela",0);
 					Aberta[cart]=true;
 					CartCnt++;
 					sndCardOff.Play();
@@ -949,9 +935,9 @@ public class BingoGoal : MonoBehaviour
 	}
 	public virtual void abreCartela(int cart) {
 		if (CartCnt < 3) { //qquer sobreposicao deve ser desfeita antes de abrir tudo
-			var analize = (Animator) abreFecha[cart].GetComponent("Animator");
-			analize.SetFloat("speed",-1);
-			analize.Play("fecharc",0);
+			var animCapa = (Animator) abreFecha[cart].GetComponent("Animator");
+			animCapa.SetFloat("speed",-1);
+			animCapa.Play("fecharc",0);
 		}
 		print("aqui abre de volta");
 	}
@@ -1021,8 +1007,7 @@ public class BingoGoal : MonoBehaviour
 		}
 	//setting Jackpot value
 	public virtual void setJackpot() {
-		var ganha = ApostaTotal / 100 * 1;
-		Jackpot += ganha;
+		Jackpot += ApostaTotal / 100 * 1;
 		PlayerPrefs.SetFloat("Jackpot",(float) Jackpot);
 		atualizaAposta();
 	}
@@ -1219,10 +1204,9 @@ public class BingoGoal : MonoBehaviour
 	 * simula() eh uma funcao que analisa a tabela de orientacao de preco
 	 */
 	public virtual void simulaPremio(CartelaBG cartela,int[] pattern) {
-		var p = pattern;
-		int[] c= new int[p.Length];
+		int[] c= new int[pattern.Length];
 		int h = 0;
-		foreach (var i in p) {
+		foreach (var i in pattern) {
 			c[h++]=cartela.numeros[i]; //converte numeros do array fisico para numeros sorteados
 		}
 		// Only the first 42 current balls take part. Balls beyond index 41 are dropped until
@@ -1359,8 +1343,7 @@ public class BingoGoal : MonoBehaviour
 	/// are persisted and start at 1000 and 10.
 	/// </summary>
 	public virtual float getPercentual(float valor) {
-		var novoP= (totalGanho+valor) / totalAposta * 100;
-		percentual = novoP;
+		percentual = (totalGanho+valor) / totalAposta * 100;
 		return percentual;
 	}
 	public virtual void Main() {

@@ -218,8 +218,7 @@ public class BonusMain : MonoBehaviour
 	public virtual void Start()
 	{
 	     AudioListener.volume = VariaveisBingo.volume;
-		SystemLanguage lang = SystemLanguage.Portuguese;
- 		lang = Application.systemLanguage;
+		SystemLanguage lang = Application.systemLanguage;
  	    if (lang == SystemLanguage.Portuguese) langID = 0;
  	    else if (lang == SystemLanguage.English) langID = 1;
  	    else if (lang == SystemLanguage.Spanish) langID = 2;
